@@ -49,8 +49,8 @@ namespace Snake3
             if (music)
             {
                 // The wav file is expected next to the executable; the path is the executable's
-                // folder plus "\bck.wav".
-                sndPlayer = new System.Media.SoundPlayer(System.Windows.Forms.Application.ExecutablePath.Substring(0, System.Windows.Forms.Application.ExecutablePath.LastIndexOf('\\')) + @"\bck.wav");
+                // folder joined with "bck.wav".
+                sndPlayer = new System.Media.SoundPlayer(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "bck.wav"));
                 sndPlayer.PlayLooping();
             }
             // initialize game
