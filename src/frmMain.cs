@@ -112,6 +112,8 @@ namespace Snake3
 
             // start game (not THE game,THE game will start when user presses a key)
             tmrMove.Enabled = true;
+            // take the keys back, also when a new game starts after the game over dialog closed
+            this.Focus();
         }
 
         // this function randomly decides the colors for snake and borders
