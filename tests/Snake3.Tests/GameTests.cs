@@ -9,6 +9,7 @@ using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using Timer = System.Windows.Forms.Timer;
 
 // the game keeps its snake in static fields, so the tests run one at a time
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -58,7 +59,7 @@ namespace Snake3.Tests
         // answers the next modal dialog of type T from inside its loop
         static void Answer<T>(Action<T> answer) where T : Form
         {
-            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
@@ -129,7 +130,7 @@ namespace Snake3.Tests
                     d.AcceptButton.PerformClick();
                     Answer<frmMain>(m =>
                     {
-                        interval = ((System.Windows.Forms.Timer)typeof(frmMain).GetField("tmrMove", Any).GetValue(m)).Interval;
+                        interval = ((Timer)typeof(frmMain).GetField("tmrMove", Any).GetValue(m)).Interval;
                         m.Close();
                     });
                 });
@@ -176,7 +177,7 @@ namespace Snake3.Tests
             for (int level = 1; level <= 10; level++)
             {
                 Start(level);
-                Assert.Equal(intervals[level - 1], Field<System.Windows.Forms.Timer>("tmrMove").Interval);
+                Assert.Equal(intervals[level - 1], Field<Timer>("tmrMove").Interval);
                 game.Dispose();
             }
         }
@@ -288,7 +289,7 @@ namespace Snake3.Tests
         {
             Start();
             Label paused = Field<Label>("lblPaused");
-            var timer = Field<System.Windows.Forms.Timer>("tmrMove");
+            var timer = Field<Timer>("tmrMove");
             Key(Keys.P);
             Assert.True(paused.Visible);
             Assert.False(timer.Enabled);
