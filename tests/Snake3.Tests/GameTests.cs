@@ -86,21 +86,20 @@ namespace Snake3.Tests
             failure?.Throw();
         }
 
-        // runs the game as Program does (Application.Run) and does the job once it shows
+        // runs the game as Program does (Application.Run) and does the job inside its loop
         void Run(Action job)
         {
             OnOwnThread(() =>
             {
                 ExceptionDispatchInfo failure = null;
-                game = new frmMain(1, true, false);
-                game.Shown += (s, e) =>
+                Start();
+                Answer<frmMain>(m =>
                 {
-                    Egg.Left = -100;
                     try { job(); }
                     catch (Exception ex) { failure = ExceptionDispatchInfo.Capture(ex); }
                     if (!game.IsDisposed)
                         game.Close();
-                };
+                });
                 Application.Run(game);
                 failure?.Throw();
             });
