@@ -55,11 +55,6 @@ namespace Snake3
             }
             // initialize game
             startGame();
-            // rotate border images (not in the visual editor) to reduce resource size
-            pctBorderUp.Image.RotateFlip(RotateFlipType.Rotate180FlipNone);
-            // Rotating changes the shared resource image in place; only the top and left images
-            // are flipped, so the bottom and right show the unrotated originals.
-            pctBorderLeft.Image.RotateFlip(RotateFlipType.Rotate180FlipNone);
             this.Focus();
         }
 
@@ -85,6 +80,13 @@ namespace Snake3
 
             // setup colors (randomily)
             setupColors();
+            // rotate border images (not in the visual editor) to reduce resource size
+            pctBorderUp.Image = (Image)pctBorderUp.Image.Clone();
+            pctBorderUp.Image.RotateFlip(RotateFlipType.Rotate180FlipNone);
+            // Each pair shares one image and rotating changes it in place, so only copies of the top and left images
+            // are flipped, and the bottom and right show the unrotated originals.
+            pctBorderLeft.Image = (Image)pctBorderLeft.Image.Clone();
+            pctBorderLeft.Image.RotateFlip(RotateFlipType.Rotate180FlipNone);
 
             // we have to do all this bumming around,because if we dont do this,
             // sample will be added to the form., which then we dont know how to remove

@@ -343,9 +343,9 @@ namespace Snake3.Tests
                 Color snake = ((Bitmap)Head.Image).GetPixel(0, 0);
                 Assert.Contains(snake, snakeColours);
                 seen.Add(snake);
-                Assert.Same(Field<PictureBox>("pctBorderUp").Image, Field<PictureBox>("pctBorderDown").Image);
-                Assert.Same(Field<PictureBox>("pctBorderLeft").Image, Field<PictureBox>("pctBorderRight").Image);
-                Assert.Equal(((Bitmap)Field<PictureBox>("pctBorderUp").Image).GetPixel(0, 0), ((Bitmap)Field<PictureBox>("pctBorderLeft").Image).GetPixel(0, 0));
+                Color border = ((Bitmap)Field<PictureBox>("pctBorderUp").Image).GetPixel(0, 0);
+                foreach (string side in new[] { "pctBorderDown", "pctBorderLeft", "pctBorderRight" })
+                    Assert.Equal(border, ((Bitmap)Field<PictureBox>(side).Image).GetPixel(0, 0));
                 game.Dispose();
             }
             Assert.Equal(2, seen.Count);
