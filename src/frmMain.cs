@@ -372,7 +372,10 @@ namespace Snake3
             }
 
             // run user's decision (new game or exit) according to his pressing "retry" (the only button which isnt cancel) or being angry and pressing cancel for a change
-            if (gameOverDialog.ShowDialog() == DialogResult.Retry)
+            DialogResult decision = gameOverDialog.ShowDialog();
+            // a form shown modally is only hidden when it closes, so it is disposed here
+            gameOverDialog.Dispose();
+            if (decision == DialogResult.Retry)
                 // user wants more game
                 startGame();
             else
