@@ -26,17 +26,17 @@ namespace Snake3
             Application.SetCompatibleTextRenderingDefault(false);
             // The dialog is seeded with the stored level index and flags, so the player sees the
             // last choices; it runs modally before the main form exists.
-            frmLevel level = new frmLevel(Program.level,borders,music);
-            level.ShowDialog();
+            frmLevel levelDialog = new frmLevel(Program.level,borders,music);
+            levelDialog.ShowDialog();
             // Only the index is stored; the numeric level passed to the game is parsed from the
             // selected item's text, so the combo items must be integer strings.
-            Program.level = level.cmbLevel.SelectedIndex;
-            borders = level.chckBorders.Checked;
-            music = level.chckMusic.Checked;
+            Program.level = levelDialog.cmbLevel.SelectedIndex;
+            borders = levelDialog.chckBorders.Checked;
+            music = levelDialog.chckMusic.Checked;
             // Settings are saved before the game starts, so a new choice persists even if no
             // highscore is reached.
             WriteSettings();
-            Application.Run(new frmMain(int.Parse(level.cmbLevel.SelectedItem.ToString()), borders, music));
+            Application.Run(new frmMain(int.Parse(levelDialog.cmbLevel.SelectedItem.ToString()), borders, music));
         }
 
         // this function reads the settings (high score, borders, level and music) from storage
