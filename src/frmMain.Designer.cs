@@ -34,9 +34,9 @@ namespace Snake3
             this.lblHighScore = new System.Windows.Forms.Label();
             this.lblStatus = new System.Windows.Forms.Label();
             this.lblPaused = new System.Windows.Forms.Label();
-            this.label1 = new System.Windows.Forms.Label();
-            this.label2 = new System.Windows.Forms.Label();
-            this.label3 = new System.Windows.Forms.Label();
+            this.lblClose = new System.Windows.Forms.Label();
+            this.lblMinimize = new System.Windows.Forms.Label();
+            this.lblTitle = new System.Windows.Forms.Label();
             this.pctBorderLeft = new System.Windows.Forms.PictureBox();
             this.pctBorderRight = new System.Windows.Forms.PictureBox();
             this.pctBorderUp = new System.Windows.Forms.PictureBox();
@@ -100,52 +100,52 @@ namespace Snake3
             this.lblPaused.MouseMove += new System.Windows.Forms.MouseEventHandler(this.frmMain_MouseMove);
             this.lblPaused.Click += new System.EventHandler(this.lblPaused_Click);
             // 
-            // label1
+            // lblClose
             // 
-            this.label1.BackColor = System.Drawing.Color.Black;
-            this.label1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(128)))));
-            this.label1.Location = new System.Drawing.Point(671, -2);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(34, 27);
-            this.label1.TabIndex = 11;
-            this.label1.Text = "X";
-            this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.label1.Visible = false;
-            this.label1.MouseMove += new System.Windows.Forms.MouseEventHandler(this.frmMain_MouseMove);
-            this.label1.Click += new System.EventHandler(this.label1_Click);
+            this.lblClose.BackColor = System.Drawing.Color.Black;
+            this.lblClose.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblClose.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblClose.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(128)))));
+            this.lblClose.Location = new System.Drawing.Point(671, -2);
+            this.lblClose.Name = "lblClose";
+            this.lblClose.Size = new System.Drawing.Size(34, 27);
+            this.lblClose.TabIndex = 11;
+            this.lblClose.Text = "X";
+            this.lblClose.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblClose.Visible = false;
+            this.lblClose.MouseMove += new System.Windows.Forms.MouseEventHandler(this.frmMain_MouseMove);
+            this.lblClose.Click += new System.EventHandler(this.lblClose_Click);
             // 
-            // label2
+            // lblMinimize
             // 
-            this.label2.BackColor = System.Drawing.Color.Black;
-            this.label2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.label2.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(128)))));
-            this.label2.Location = new System.Drawing.Point(638, -2);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(34, 27);
-            this.label2.TabIndex = 12;
-            this.label2.Text = "-";
-            this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.label2.Visible = false;
-            this.label2.MouseMove += new System.Windows.Forms.MouseEventHandler(this.frmMain_MouseMove);
-            this.label2.Click += new System.EventHandler(this.label2_Click);
+            this.lblMinimize.BackColor = System.Drawing.Color.Black;
+            this.lblMinimize.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblMinimize.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblMinimize.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(128)))));
+            this.lblMinimize.Location = new System.Drawing.Point(638, -2);
+            this.lblMinimize.Name = "lblMinimize";
+            this.lblMinimize.Size = new System.Drawing.Size(34, 27);
+            this.lblMinimize.TabIndex = 12;
+            this.lblMinimize.Text = "-";
+            this.lblMinimize.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblMinimize.Visible = false;
+            this.lblMinimize.MouseMove += new System.Windows.Forms.MouseEventHandler(this.frmMain_MouseMove);
+            this.lblMinimize.Click += new System.EventHandler(this.lblMinimize_Click);
             // 
-            // label3
+            // lblTitle
             // 
-            this.label3.BackColor = System.Drawing.Color.Black;
-            this.label3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.label3.Font = new System.Drawing.Font("Arial Black", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label3.ForeColor = System.Drawing.Color.White;
-            this.label3.Location = new System.Drawing.Point(0, -2);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(705, 27);
-            this.label3.TabIndex = 13;
-            this.label3.Text = "IXMEDOR Snake";
-            this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.label3.MouseMove += new System.Windows.Forms.MouseEventHandler(this.frmMain_MouseMove);
-            this.label3.Click += new System.EventHandler(this.label3_Click);
+            this.lblTitle.BackColor = System.Drawing.Color.Black;
+            this.lblTitle.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblTitle.Font = new System.Drawing.Font("Arial Black", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblTitle.ForeColor = System.Drawing.Color.White;
+            this.lblTitle.Location = new System.Drawing.Point(0, -2);
+            this.lblTitle.Name = "lblTitle";
+            this.lblTitle.Size = new System.Drawing.Size(705, 27);
+            this.lblTitle.TabIndex = 13;
+            this.lblTitle.Text = "IXMEDOR Snake";
+            this.lblTitle.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblTitle.MouseMove += new System.Windows.Forms.MouseEventHandler(this.frmMain_MouseMove);
+            this.lblTitle.Click += new System.EventHandler(this.lblTitle_Click);
             // 
             // pctBorderLeft
             // 
@@ -217,15 +217,15 @@ namespace Snake3
             this.ClientSize = new System.Drawing.Size(703, 548);
             this.Controls.Add(this.lblStatus);
             this.Controls.Add(this.lblHighScore);
-            this.Controls.Add(this.label2);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.lblMinimize);
+            this.Controls.Add(this.lblClose);
             this.Controls.Add(this.pctBorderLeft);
             this.Controls.Add(this.pctBorderRight);
             this.Controls.Add(this.pctBorderUp);
             this.Controls.Add(this.pctBorderDown);
             this.Controls.Add(this.lblPaused);
             this.Controls.Add(this.pctFood);
-            this.Controls.Add(this.label3);
+            this.Controls.Add(this.lblTitle);
             this.Controls.Add(this.pctSample);
             this.ForeColor = System.Drawing.Color.White;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
@@ -263,8 +263,8 @@ namespace Snake3
         private System.Windows.Forms.PictureBox pctBorderUp;
         private System.Windows.Forms.PictureBox pctBorderRight;
         private System.Windows.Forms.PictureBox pctBorderLeft;
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label lblClose;
+        private System.Windows.Forms.Label lblMinimize;
+        private System.Windows.Forms.Label lblTitle;
     }
 }

@@ -507,13 +507,13 @@ namespace Snake3
         }
 
         // event handler which lets the user minimize the app by clicking on the label
-        private void label2_Click(object sender, EventArgs e)
+        private void lblMinimize_Click(object sender, EventArgs e)
         {
             WindowState = FormWindowState.Minimized;
         }
 
         // event handler which lets the user to close the game by clicking on "X"
-        private void label1_Click(object sender, EventArgs e)
+        private void lblClose_Click(object sender, EventArgs e)
         {
             Application.Exit();
         }
@@ -567,7 +567,7 @@ namespace Snake3
         }
 
         // stub
-        private void label3_Click(object sender, EventArgs e)
+        private void lblTitle_Click(object sender, EventArgs e)
         {
 
         }
