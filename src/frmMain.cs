@@ -275,22 +275,22 @@ namespace Snake3
         private void addBlock()
         {
             // create new object so that we can clone last object (we need to keep its properities like size and image, +left +top)
-            PictureBox lastBlock = new PictureBox();
+            PictureBox newBlock = new PictureBox();
             // we clone the last block of the snake
             PictureBox previousBlock = blocks[blocks.Count - 1];
             // The clone starts on the tail's position; the following move shifts the body, so the
             // new block trails one step behind.
-            lastBlock.Left = previousBlock.Left;
-            lastBlock.Top = previousBlock.Top;
-            lastBlock.Width = previousBlock.Width;
-            lastBlock.Height = previousBlock.Height;
-            lastBlock.Visible = true;
-            lastBlock.BackColor = previousBlock.BackColor;
-            lastBlock.Image = previousBlock.Image;
+            newBlock.Left = previousBlock.Left;
+            newBlock.Top = previousBlock.Top;
+            newBlock.Width = previousBlock.Width;
+            newBlock.Height = previousBlock.Height;
+            newBlock.Visible = true;
+            newBlock.BackColor = previousBlock.BackColor;
+            newBlock.Image = previousBlock.Image;
             // add it to the form
-            this.Controls.Add(lastBlock);
+            this.Controls.Add(newBlock);
             // add it to the snake list
-            blocks.Add(lastBlock);
+            blocks.Add(newBlock);
             // move the snake once
             MoveSnake();
         }
